@@ -21,7 +21,7 @@ namespace ZWStart
     /// Command methods are instance methods, so ZwCAD creates an instance of this class to run HW
     /// and CPAK_LandXML.
     /// </summary>
-    public class ZWStart
+    public class ZWStart : IExtensionApplication
     {
         public static class Globals
         {

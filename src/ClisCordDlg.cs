@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace TOPak.Net.dll
+{
+    public class ClisCordDlg : Form
+    {
+    }
+}
