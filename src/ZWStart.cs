@@ -71,7 +71,8 @@ namespace ZWStart
             Database db = Application.DocumentManager.MdiActiveDocument.Database;
             string name = "provinceOA.csv";
             // FindFile searches the host's support paths for the province list.
-            string path = HostApplicationServices.Current.FindFile(name, db, FindFileHint.Default);
+            string path = null;
+            try { path = HostApplicationServices.Current.FindFile(name, db, FindFileHint.Default); } catch { }
 
             LandXMLDlg frm = new LandXMLDlg()
             {
@@ -79,12 +80,12 @@ namespace ZWStart
             };
 
             name = "CODICI1.TXT";
-            path = HostApplicationServices.Current.FindFile(name, db, FindFileHint.Default);
+            try { path = HostApplicationServices.Current.FindFile(name, db, FindFileHint.Default); } catch { path = null; }
             // If the code list is not found, the dialog receives an empty string rather than null.
             frm.m_Codici = path ?? string.Empty;
 
             // Modal: the command returns only after the dialog closes.
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
         }
     }
 }

@@ -49,10 +49,10 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     {
         public static HostApplicationServices Current { get; } = new HostApplicationServices();
 
-        // The support path is the current folder; null when the file is not there.
+        // Support path: the current folder; throws when the file is not there.
         public string FindFile(string fileName, Database database, FindFileHint hint)
         {
-            return File.Exists(fileName) ? Path.GetFullPath(fileName) : null;
+            return File.Exists(fileName) ? Path.GetFullPath(fileName) : throw new FileNotFoundException(fileName);
         }
     }
 }
